@@ -248,6 +248,7 @@ namespace Crashland
             greenPowerup.Position = new Vector2(2000, 2000);
             goldPowerup.Position = new Vector2(2000, 2000);
             scoreBubble.Position = new Vector2(2000, 2000);
+            scoreBubble.Texture = game.Content.Load<Texture2D>("Images/score bubble");
 
             quitButton.Texture = game.Content.Load<Texture2D>("Images/quit");
             // Expands to y = 225, lower on the screen than the retry button (231) and the
