@@ -216,7 +216,7 @@ namespace Crashland
 
             foreach (TouchLocation tl in touchCollection)
             {
-                if (tl.State == TouchLocationState.Pressed)
+                if (tl.State == TouchLocationState.Released)
                 {
                     // Maps the raw touch point into the 480x320 layout space that the button box
                     // uses.

@@ -35,8 +35,8 @@ namespace Crashland
 			this.touchCollection = TouchPanel.GetState();
 			foreach (TouchLocation touch in touchCollection)
 			{
-				// Reacts on release so the touch that opened this screen has to lift first; acting
-				// on Pressed could fire on the same contact.
+				// Reacts on release, as the store that opens this screen does, so one tap acts on one
+				// screen only.
 				if(touch.State == TouchLocationState.Released)
 				{
 					game.StoreScreen();

@@ -246,13 +246,13 @@ namespace Crashland
 		}
 		public void Update(GameTime gameTime)
 		{
-		 	// Only Pressed touches are handled, so a held finger toggles an item once rather than
-		 	// every frame.
+		 	// Only Released touches are handled, so a held finger toggles an item once rather than
+		 	// every frame, and the finger that opens the next screen does not act on it too.
 		 	touchCollection = TouchPanel.GetState();
 			
 			foreach (TouchLocation tl in touchCollection)
 			{
-			  if (tl.State == TouchLocationState.Pressed)
+			  if (tl.State == TouchLocationState.Released)
 			  {
 			     // Maps the screen position into the 480x320 layout space that the sprite
 			     // positions use, by removing the game's offset and applying its scale.
@@ -393,7 +393,7 @@ namespace Crashland
 					}
 				}
 				
-				// Runs for every pressed touch, including taps that miss all sprites, and reloads
+				// Runs for every released touch, including taps that miss all sprites, and reloads
 				// every texture through the content manager.
 				DetermineTextures();
 			  			  	

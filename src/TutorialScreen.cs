@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Media;
 namespace Crashland
 {
     /// <summary>
-    /// Static how-to-play page; any new touch moves on to level selection.
+    /// Static how-to-play page; any tap, once lifted, moves on to level selection.
     /// </summary>
     public class TutorialScreen
     {
@@ -41,8 +41,9 @@ namespace Crashland
 
             foreach (TouchLocation tl in touchCollection)
             {
-                // Only the press edge counts, so a held finger fires once rather than every frame.
-                if (tl.State == TouchLocationState.Pressed)
+                // Only the release counts, so a held finger fires once rather than every frame, and
+                // does not act again on the level select when it lifts.
+                if (tl.State == TouchLocationState.Released)
                 {
                     //Launch level select
                     game.LevelSelectScreen(1);
