@@ -510,6 +510,7 @@ namespace Crashland
 			// The player is centred horizontally, with its centre on the bottom edge, so half the
 			// sprite is below the screen.
 			gary.Position = new Vector2(screenWidth/2 - gary.Texture.Width/2, screenHeight - gary.Texture.Height/2);
+			RememberStartPlaces();
 		}
 		
 		

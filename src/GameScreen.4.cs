@@ -15,10 +15,21 @@ namespace Crashland
         Rectangle[] carBoxes = new Rectangle[6];
 
         int carSpeed = 2;
-        // A steady turn of 0.02 radians a frame at 2 pixels a frame goes round a loop 100 pixels
-        // across its radius; a swerve turns three times as fast.
-        float carTurnRate = 0.02f;
         int dozerSpeed = 3;
+        // For a second after a hit cars pass over Gary, so the car still on his start spot does
+        // not hit him again.
+        int garyRecoveryFrames;
+
+        /// <summary>
+        /// Called by StartLevel once it has placed the cars and Gary.
+        /// </summary>
+        void RememberStartPlaces()
+        {
+            Sprite[] placed = { car1, car2, car3, car4, car5, car6 };
+            carStartPositions = Array.ConvertAll(placed, car => car == null ? Vector2.Zero : car.Position);
+            carStartAngles = new[] { car1RotationAngle, car2RotationAngle, car3RotationAngle, car4RotationAngle, car5RotationAngle, car6RotationAngle };
+            garyStartPosition = gary.Position;
+        }
 
         /// <summary>
         /// One frame of the round: touches, then (unless paused or over) the clock, Gary, the
@@ -26,14 +37,6 @@ namespace Crashland
         /// </summary>
         public void Update(GameTime gameTime)
         {
-            if (carStartPositions == null)
-            {
-                Sprite[] placed = { car1, car2, car3, car4, car5, car6 };
-                carStartPositions = Array.ConvertAll(placed, car => car == null ? Vector2.Zero : car.Position);
-                carStartAngles = new[] { car1RotationAngle, car2RotationAngle, car3RotationAngle, car4RotationAngle, car5RotationAngle, car6RotationAngle };
-                garyStartPosition = gary.Position;
-            }
-
             Vector2? steerTo = null;
             touchCollection = TouchPanel.GetState();
             foreach (TouchLocation tl in touchCollection)
@@ -162,12 +165,19 @@ namespace Crashland
             car5Crashed = crashed[4];
             car6Crashed = crashed[5];
 
-            for (int i = 0; i < cars.Length; i++)
+            if (garyRecoveryFrames > 0)
             {
-                if (cars[i] != null && !crashed[i] && carBoxes[i].Intersects(garyBox))
+                garyRecoveryFrames--;
+            }
+            else
+            {
+                for (int i = 0; i < cars.Length; i++)
                 {
-                    HitGary();
-                    break;
+                    if (cars[i] != null && !crashed[i] && carBoxes[i].Intersects(garyBox))
+                    {
+                        HitGary();
+                        break;
+                    }
                 }
             }
 
@@ -225,9 +235,8 @@ namespace Crashland
         /// <summary>
         /// Drives one car a frame and leaves its hit box in carBoxes. Cars drawn turned (levels 9
         /// to 18, and car1 on levels 7 and 8) drive along their heading, which points up at
-        /// angle 0, and turn toward the middle of the screen so that they go round a loop, unless
-        /// turningBehavior is false on levels 13 to 15. The others drive straight the way their
-        /// art's name points. A crashed car stands still until the dozer reaches it.
+        /// angle 0, and go round a loop, unless turningBehavior is false on levels 13 to 15. The
+        /// others drive straight the way their art's name points. A crashed car stands still.
         /// </summary>
         void MoveCar(Sprite car, int index, ref float angle, ref bool swerving, ref bool swerveDirection, ref bool crashed, bool turningBehavior)
         {
@@ -236,24 +245,13 @@ namespace Crashland
                 return;
             }
             bool turned = currentLevel >= 9 || (currentLevel >= 7 && index == 0);
+            Vector2 heading = turned ? new Vector2((float)Math.Sin(angle), -(float)Math.Cos(angle)) : ArtDirection(car.Texture.Name);
+            Vector2 middle = new Vector2(screenWidth / 2, screenHeight / 2);
 
-            if (crashed)
+            if (!crashed)
             {
-                if (dozer.BoundingBox.Intersects(carBoxes[index]))
-                {
-                    car.Position = carStartPositions[index];
-                    angle = carStartAngles[index];
-                    crashed = false;
-                    swerving = false;
-                }
-            }
-            else
-            {
-                Vector2 heading = turned ? new Vector2((float)Math.Sin(angle), -(float)Math.Cos(angle)) : ArtDirection(car.Texture.Name);
-                Vector2 centre = turned ? car.Position : car.BoundingBox.Center.ToVector2();
-
                 // Gary just ahead in its path makes it swerve, one way or the other at random.
-                Vector2 toGary = gary.Position - centre;
+                Vector2 toGary = gary.Position - (turned ? car.Position : car.BoundingBox.Center.ToVector2());
                 float ahead = Vector2.Dot(toGary, heading);
                 float aside = heading.X * toGary.Y - heading.Y * toGary.X;
                 if (!swerving && ahead > 0 && ahead < 80 && Math.Abs(aside) < 30)
@@ -271,34 +269,52 @@ namespace Crashland
                 }
                 else if (swerving)
                 {
-                    angle += swerveSign * carTurnRate * 3;
+                    angle += swerveSign * carSpeed / 30f;
                 }
                 else if (turned && (turningBehavior || currentLevel < 13 || currentLevel > 15))
                 {
+                    // The loop runs through the start place along the start heading, round the
+                    // point square to that heading nearest the middle of the screen, 50 to 160
+                    // pixels off: the cars of a ring or spiral go round its middle in lanes, those
+                    // of a figure 8 round its two halves. The cloverleaf's loops (levels 13 to 15)
+                    // bend away from the middle instead, into its four leaves.
                     Vector2 startHeading = new Vector2((float)Math.Sin(carStartAngles[index]), -(float)Math.Cos(carStartAngles[index]));
-                    Vector2 toMiddle = new Vector2(screenWidth / 2, screenHeight / 2) - carStartPositions[index];
-                    angle += (startHeading.X * toMiddle.Y - startHeading.Y * toMiddle.X >= 0 ? 1 : -1) * carTurnRate;
+                    Vector2 toMiddle = middle - carStartPositions[index];
+                    float side = startHeading.X * toMiddle.Y - startHeading.Y * toMiddle.X;
+                    bool clockwise = (side >= 0) != (currentLevel >= 13 && currentLevel <= 15);
+                    angle += (clockwise ? 1 : -1) * carSpeed / MathHelper.Clamp(Math.Abs(side), 30, 160);
                 }
             }
 
-            carBoxes[index] = car.BoundingBox;
-            if (turned)
-            {
-                // Draw turns the art by angle - pi/2 about its centre; this is the box around it.
-                float sin = Math.Abs((float)Math.Sin(angle - MathHelper.PiOver2));
-                float cos = Math.Abs((float)Math.Cos(angle - MathHelper.PiOver2));
-                int width = (int)(car.Texture.Width * cos + car.Texture.Height * sin);
-                int height = (int)(car.Texture.Width * sin + car.Texture.Height * cos);
-                carBoxes[index] = new Rectangle((int)car.Position.X - width / 2, (int)car.Position.Y - height / 2, width, height);
-            }
-
-            // Gone well past an edge: back to where StartLevel put it.
-            if (!crashed && !carBoxes[index].Intersects(new Rectangle(-150, -150, screenWidth + 300, screenHeight + 300)))
+            // Off the screen and heading away from it, or a wreck that the dozer has reached:
+            // back to where StartLevel put it, running.
+            Rectangle box = CarBox(car, angle, turned);
+            if ((!box.Intersects(new Rectangle(0, 0, screenWidth, screenHeight)) && Vector2.Dot(heading, middle - box.Center.ToVector2()) < 0)
+                || (crashed && dozer.BoundingBox.Intersects(box)))
             {
                 car.Position = carStartPositions[index];
                 angle = carStartAngles[index];
+                crashed = false;
                 swerving = false;
             }
+            carBoxes[index] = CarBox(car, angle, turned);
+        }
+
+        /// <summary>
+        /// A car's hit box. Draw turns a turned car's art by angle - pi/2 about its centre, which
+        /// is its Position; this is the box around the turned art.
+        /// </summary>
+        static Rectangle CarBox(Sprite car, float angle, bool turned)
+        {
+            if (!turned)
+            {
+                return car.BoundingBox;
+            }
+            float sin = Math.Abs((float)Math.Sin(angle - MathHelper.PiOver2));
+            float cos = Math.Abs((float)Math.Cos(angle - MathHelper.PiOver2));
+            int width = (int)(car.Texture.Width * cos + car.Texture.Height * sin);
+            int height = (int)(car.Texture.Width * sin + car.Texture.Height * cos);
+            return new Rectangle((int)car.Position.X - width / 2, (int)car.Position.Y - height / 2, width, height);
         }
 
         /// <summary>
@@ -348,6 +364,7 @@ namespace Crashland
             Sprite redX = totalRedXs == 1 ? redX1 : totalRedXs == 2 ? redX2 : redX3;
             redX.Position = new Vector2(5 + (totalRedXs - 1) * 35, 5);
             gary.Position = garyStartPosition;
+            garyRecoveryFrames = 60;
             if (totalRedXs >= 3)
             {
                 EndRound();
