@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Xunit;
@@ -26,6 +27,9 @@ namespace Crashland.Tests
             Environment.SetEnvironmentVariable("SHARED_PREFS_DIR", PrefsFolder);
             Game.IsFixedTimeStep = false;
             Game.InactiveSleepTime = TimeSpan.Zero;
+            // A small window draws quicker; the layout is scaled to fit it as to any other.
+            Get<GraphicsDeviceManager>(Game, "graphics").PreferredBackBufferWidth = 240;
+            Get<GraphicsDeviceManager>(Game, "graphics").PreferredBackBufferHeight = 160;
             Game.RunOneFrame();
         }
 
@@ -78,14 +82,18 @@ namespace Crashland.Tests
         }
 
         /// <summary>
-        /// Disposes a game. MonoGame deletes a disposed game's GL context only in a later run
-        /// loop, by when SDL has quit and the deletion crashes: delete it while SDL is still up.
+        /// Disposes a game so that the next one in this process works. MonoGame deletes a disposed
+        /// game's GL context only in a later run loop, by when SDL has quit and the deletion
+        /// crashes: it is deleted here while SDL is still up. And disposing shuts the sound down
+        /// without marking it so, which leaves the next game without sound: it is marked here.
         /// </summary>
         public static void Close(Game1 game)
         {
             game.GraphicsDevice.Dispose();
             typeof(GraphicsDevice).GetMethod("DisposeContexts", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             game.Dispose();
+            FieldInfo soundState = typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic);
+            soundState.SetValue(null, Enum.ToObject(soundState.FieldType, 0));
         }
     }
 }
