@@ -115,16 +115,17 @@ namespace Crashland
             foreach (Sprite a in new[] { acorn, acorn2, acorn3, acorn4 })
             {
                 a.Position += new Vector2(0, acornSpeed);
-                if (a.BoundingBox.Intersects(garyBox))
+                bool caught = a.BoundingBox.Intersects(garyBox);
+                if (caught)
                 {
                     score += acornScoreAmount;
                     settingAcornsCollectedThisTime++;
                     acornSoundEffect.Play();
                     scoreBubble.Position = a.Position;
                     scoreBubbleTimer = 30;
-                    a.Position = new Vector2(random.Next(360) + 40, -(random.Next(150) + 100));
                 }
-                else if (a.Position.Y > screenHeight)
+                // Caught or fallen past the bottom: back above the top, as StartLevel puts them.
+                if (caught || a.Position.Y > screenHeight)
                 {
                     a.Position = new Vector2(random.Next(360) + 40, -(random.Next(150) + 100));
                 }
