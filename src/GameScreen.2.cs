@@ -532,10 +532,9 @@ namespace Crashland
 					// played for the first time, so a first result is always stored.
 					int previousValue = sharedPrefs.GetInt(key, 0);
 					
-					// The stored star ranking is overwritten on every round until it holds 3 or
-					// more; once it reaches 3 it is never changed again. Below 3, a worse result
-					// replaces a better one.
-					if(previousValue < 3)
+					// The star ranking is stored unless the stored one is better, so a worse round
+					// never lowers the best result.
+					if(previousValue <= settingStarRanking)
 					{
 						editor.PutInt(key, settingStarRanking);
 					}

@@ -40,6 +40,22 @@ namespace Crashland.Tests
         }
 
         [Fact]
+        public void OnlyMoreStarsReplaceTheSavedRanking()
+        {
+            using var play = new Play();
+            Prefs.Edit().PutInt("starRankingLevel1", 2).Commit();
+
+            foreach (int score in new[] { 2500, 7500 })
+            {
+                object round = StartLevel(play, 1);
+                Play.Set(round, "score", score);
+                Play.Set(round, "framesRemaining", 1);
+                play.Frames(1);
+                Assert.Equal(score == 2500 ? 2 : 3, Prefs.GetInt("starRankingLevel1", 0));
+            }
+        }
+
+        [Fact]
         public void CaughtAcornsAndCrashesCountInTheTotals()
         {
             using var play = new Play();
