@@ -45,13 +45,13 @@ namespace Crashland.Tests
             using var play = new Play();
             Prefs.Edit().PutInt("starRankingLevel1", 2).Commit();
 
-            foreach (int score in new[] { 2500, 7500 })
+            foreach (var (score, stored) in new[] { (2500, 2), (7500, 3) })
             {
                 object round = StartLevel(play, 1);
                 Play.Set(round, "score", score);
                 Play.Set(round, "framesRemaining", 1);
                 play.Frames(1);
-                Assert.Equal(score == 2500 ? 2 : 3, Prefs.GetInt("starRankingLevel1", 0));
+                Assert.Equal(stored, Prefs.GetInt("starRankingLevel1", 0));
             }
         }
 
