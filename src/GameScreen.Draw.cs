@@ -33,7 +33,6 @@ namespace Crashland
             //Draws Gary
             if ((gary.Texture != null))
             {
-                Vector2 biggary = gary.Position;
                 // Gary is drawn here, under the cars, on every level except 13 to 15. On those
                 // three levels he is drawn after the tree and extra layers instead, further down,
                 // so he stays on top of them.
@@ -58,14 +57,12 @@ namespace Crashland
                 //Draws 2 cars
                 case 1:
                     //Car 1's Draw
-                    Vector2 bigcar1 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, Color.White);
                     }
 
                     //Car 2's Draw
-                    Vector2 bigcar2 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
@@ -77,28 +74,24 @@ namespace Crashland
                 //Draws 4 Cars
                 case 2:
                     //Car 1's Draw
-                    Vector2 bigcar11 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, Color.White);
                     }
 
                     //Car 2's Draw
-                    Vector2 bigcar21 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
                     }
 
                     //Car 3's Draw
-                    Vector2 bigcar31 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, Color.White);
                     }
 
                     //Car 4's Draw
-                    Vector2 bigcar41 = car4.Position;
                     if ((car4.Texture != null))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, Color.White);
@@ -110,28 +103,24 @@ namespace Crashland
                 //Draws 4 cars
                 case 3:
                     //Car 1's Draw
-                    Vector2 bigcar12 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, Color.White);
                     }
 
                     //Car 2's Draw
-                    Vector2 bigcar22 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
                     }
 
                     //Car 3's Draw
-                    Vector2 bigcar32 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, Color.White);
                     }
 
                     //Car 4's Draw
-                    Vector2 bigcar42 = car4.Position;
                     if ((car4.Texture != null))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, Color.White);
@@ -143,11 +132,9 @@ namespace Crashland
                 //Draws 2 Cars
                 case 4:
                     //Car 1's Draw
-                    Vector2 bigcar13 = car1.Position;
                     if ((car1.Texture != null)) { spriteBatch.Draw(car1.Texture, car1.Position, Color.White); }
 
                     //Car 2's Draw
-                    Vector2 bigcar23 = car2.Position;
                     if ((car2.Texture != null)) { spriteBatch.Draw(car2.Texture, car2.Position, Color.White); }
                     break;
                 #endregion
@@ -156,14 +143,12 @@ namespace Crashland
                 //Draws 2 Cars
                 case 5:
                     //Car 1 Draw
-                    Vector2 bigcar14 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, Color.White);
                     }
 
                     //Car 2 Draw
-                    Vector2 bigcar24 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
@@ -175,21 +160,18 @@ namespace Crashland
                 //Draws 3 cars
                 case 6:
                     //Draw Car 1
-                    Vector2 bigcar15 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, Color.White);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar25 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar35 = car3.Position;
                     if ((car3.Texture != null)) { spriteBatch.Draw(car3.Texture, car3.Position, Color.White); }
                     break;
                 #endregion
@@ -198,7 +180,6 @@ namespace Crashland
                 //Draw 2 cars, the first one ROTATED
                 case 7:
                     //Draw Car 1
-                    Vector2 bigcar16 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         // Rotated cars use a centre origin, so their Position is the car's centre.
@@ -208,7 +189,6 @@ namespace Crashland
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar26 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
@@ -220,21 +200,18 @@ namespace Crashland
                 //Draws 3 cars
                 case 8:
                     //Draw Car 1
-                    Vector2 bigcar17 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar27 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, Color.White);
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar37 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, Color.White);
@@ -246,14 +223,12 @@ namespace Crashland
                 //Draws 6 cars
                 case 9:
                     //Draw Car 1
-                    Vector2 bigcar18 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar28 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         // The quarter turn here is subtracted, while Gary's is added, so car art
@@ -262,28 +237,24 @@ namespace Crashland
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar38 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
-                    Vector2 bigcar48 = car4.Position;
                     if ((car4.Texture != null))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 5
-                    Vector2 bigcar58 = car5.Position;
                     if ((car5.Texture != null))
                     {
                         spriteBatch.Draw(car5.Texture, car5.Position, null, Color.White, (float)(car5RotationAngle - MathHelper.Pi / 2), new Vector2(car5.Texture.Width / 2, car5.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 6
-                    Vector2 bigcar68 = car6.Position;
                     if ((car6.Texture != null))
                     {
                         spriteBatch.Draw(car6.Texture, car6.Position, null, Color.White, (float)(car6RotationAngle - MathHelper.Pi / 2), new Vector2(car6.Texture.Width / 2, car6.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -295,14 +266,12 @@ namespace Crashland
                 //Draw 2 cars and king tree
                 case 10:
                     //Draw Car 1
-                    Vector2 bigcar19 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar29 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -323,14 +292,12 @@ namespace Crashland
                 //Draw 2 cars and king tree
                 case 11:
                     //Draw Car 1
-                    Vector2 bigcar110 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar210 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -348,28 +315,24 @@ namespace Crashland
                 //Draw 4 cars and king tree
                 case 12:
                     //draw Car 1
-                    Vector2 bigcar111 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //draw Car 2
-                    Vector2 bigcar211 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //draw Car 3
-                    Vector2 bigcar311 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
-                    Vector2 bigcar411 = car4.Position;
                     if ((car4.Texture != null))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -387,7 +350,6 @@ namespace Crashland
                 //Draw 4 cars, king tree
                 case 13:
                     //Car 1 Draw
-                    Vector2 bigcar112 = car1.Position;
                     // On layered levels each car has an "under" flag. Cars with the flag set are
                     // drawn before the tree and extra layers, so the scenery covers them. Cars
                     // without it are drawn again after the layers. A car is drawn exactly once per
@@ -398,21 +360,18 @@ namespace Crashland
                     }
 
                     //Car 2 Draw
-                    Vector2 bigcar212 = car2.Position;
                     if ((car2.Texture != null) && (car2under == true))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw
-                    Vector2 bigcar312 = car3.Position;
                     if ((car3.Texture != null) && (car3under == true))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw
-                    Vector2 bigcar412 = car4.Position;
                     if ((car4.Texture != null) && (car4under == true))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -439,7 +398,6 @@ namespace Crashland
                     }
 
                     //Car 1 Draw (on top)
-                    Vector2 bigcar122 = car1.Position;
                     // This is the second pass of the under/over split. Only cars whose under flag
                     // is false are drawn here, above the tree and both extra layers.
                     if ((car1.Texture != null) && (car1under == false))
@@ -448,21 +406,18 @@ namespace Crashland
                     }
 
                     //Car 2 Draw (on top)
-                    Vector2 bigcar222 = car2.Position;
                     if ((car2.Texture != null) && (car2under == false))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
-                    Vector2 bigcar322 = car3.Position;
                     if ((car3.Texture != null) && (car3under == false))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
-                    Vector2 bigcar422 = car4.Position;
                     if ((car4.Texture != null) && (car4under == false))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -474,28 +429,24 @@ namespace Crashland
                 //Draw 4 cars and king tree
                 case 14:
                     //Draw Car 1
-                    Vector2 bigcar113 = car1.Position;
                     if ((car1.Texture != null) && (car1under == true))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar213 = car2.Position;
                     if ((car2.Texture != null) && (car2under == true))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar313 = car3.Position;
                     if ((car3.Texture != null) && (car3under == true))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
-                    Vector2 bigcar413 = car4.Position;
                     if ((car4.Texture != null) && (car4under == true))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -520,28 +471,24 @@ namespace Crashland
                     }
 
                     //Car 1 Draw (on top)
-                    Vector2 bigcar123 = car1.Position;
                     if ((car1.Texture != null) && (car1under == false))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw (on top)
-                    Vector2 bigcar223 = car2.Position;
                     if ((car2.Texture != null) && (car2under == false))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
-                    Vector2 bigcar323 = car3.Position;
                     if ((car3.Texture != null) && (car3under == false))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
-                    Vector2 bigcar423 = car4.Position;
                     if ((car4.Texture != null) && (car4under == false))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -554,27 +501,23 @@ namespace Crashland
                 //Draw 4 cars
                 case 15:
                     //Draw Car 1
-                    Vector2 bigcar114 = car1.Position;
                     if ((car1.Texture != null) && (car1under == true))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
                     //Draw Car 2
-                    Vector2 bigcar214 = car2.Position;
                     if ((car2.Texture != null) && (car2under == true))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar314 = car3.Position;
                     if ((car3.Texture != null) && (car3under == true))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
-                    Vector2 bigcar414 = car4.Position;
                     if ((car4.Texture != null) && (car4under == true))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -599,28 +542,24 @@ namespace Crashland
                     }
 
                     //Car 1 Draw (on top)
-                    Vector2 bigcar124 = car1.Position;
                     if ((car1.Texture != null) && (car1under == false))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw (on top)
-                    Vector2 bigcar224 = car2.Position;
                     if ((car2.Texture != null) && (car2under == false))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
-                    Vector2 bigcar324 = car3.Position;
                     if ((car3.Texture != null) && (car3under == false))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
-                    Vector2 bigcar424 = car4.Position;
                     if ((car4.Texture != null) && (car4under == false))
                     {
                         spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -632,14 +571,12 @@ namespace Crashland
                 //Draw 2 cars and KingTree
                 case 16:
                     //Draw Car 1
-                    Vector2 bigcar115 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar215 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -657,14 +594,12 @@ namespace Crashland
                 //Draws 2 cars and king tree
                 case 17:
                     //Draw Car 1
-                    Vector2 bigcar116 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar216 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -682,21 +617,18 @@ namespace Crashland
                 //Draws 3 cars and king tree
                 case 18:
                     //Draw Car 1
-                    Vector2 bigcar117 = car1.Position;
                     if ((car1.Texture != null))
                     {
                         spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
-                    Vector2 bigcar217 = car2.Position;
                     if ((car2.Texture != null))
                     {
                         spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
-                    Vector2 bigcar317 = car3.Position;
                     if ((car3.Texture != null))
                     {
                         spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
@@ -715,7 +647,6 @@ namespace Crashland
             //Draws Gary AGAIN (for the levels where parts are layered)
             if ((gary.Texture != null))
             {
-                Vector2 biggary = gary.Position;
                 // This is the second half of the split above. Levels 13 to 15 draw Gary only here,
                 // after the layered scenery and the cars. Every other level draws him only in the
                 // earlier block, so he is never drawn twice in one frame.
@@ -744,7 +675,6 @@ namespace Crashland
             // Pickups and hazards are drawn after all scenery, so a tree never hides them.
             if ((acorn.Texture != null))
             {
-                Vector2 bigacorn = acorn.Position;
                 spriteBatch.Draw(acorn.Texture, acorn.Position, Color.White);
             }
             #endregion
@@ -752,7 +682,6 @@ namespace Crashland
             #region Acorn2 Draw
             if ((acorn2.Texture != null))
             {
-                Vector2 bigacorn2 = acorn2.Position;
                 spriteBatch.Draw(acorn2.Texture, acorn2.Position, Color.White);
             }
             #endregion
@@ -760,7 +689,6 @@ namespace Crashland
             #region Acorn3 Draw
             if ((acorn3.Texture != null))
             {
-                Vector2 bigacorn3 = acorn3.Position;
                 spriteBatch.Draw(acorn3.Texture, acorn3.Position, Color.White);
             }
             #endregion
@@ -768,7 +696,6 @@ namespace Crashland
             #region Acorn4 Draw
             if ((acorn4.Texture != null))
             {
-                Vector2 bigacorn4 = acorn4.Position;
                 spriteBatch.Draw(acorn4.Texture, acorn4.Position, Color.White);
             }
             #endregion
@@ -776,7 +703,6 @@ namespace Crashland
             #region RedPowerup Draw
             if ((redPowerup.Texture != null))
             {
-                Vector2 bigredpowerup = redPowerup.Position;
                 spriteBatch.Draw(redPowerup.Texture, redPowerup.Position, Color.White);
             }
             #endregion
@@ -784,7 +710,6 @@ namespace Crashland
             #region BluePowerup Draw
             if ((bluePowerup.Texture != null))
             {
-                Vector2 bigbluepowerup = bluePowerup.Position;
                 spriteBatch.Draw(bluePowerup.Texture, bluePowerup.Position, Color.White);
             }
             #endregion
@@ -792,7 +717,6 @@ namespace Crashland
             #region GreenPowerup Draw
             if ((greenPowerup.Texture != null))
             {
-                Vector2 biggreenpowerup = greenPowerup.Position;
                 spriteBatch.Draw(greenPowerup.Texture, greenPowerup.Position, Color.White);
             }
             #endregion
@@ -800,7 +724,6 @@ namespace Crashland
             #region GoldPowerup Draw
             if ((goldPowerup.Texture != null))
             {
-                Vector2 biggoldpowerup = goldPowerup.Position;
                 spriteBatch.Draw(goldPowerup.Texture, goldPowerup.Position, Color.White);
             }
             #endregion
@@ -808,7 +731,6 @@ namespace Crashland
             #region RedX1 Draw
             if ((redX1.Texture != null))
             {
-                Vector2 bigredX1 = redX1.Position;
                 spriteBatch.Draw(redX1.Texture, redX1.Position, Color.White);
             }
             #endregion
@@ -816,7 +738,6 @@ namespace Crashland
             #region Redx2 Draw
             if ((redX2.Texture != null))
             {
-                Vector2 bigredX2 = redX2.Position;
                 spriteBatch.Draw(redX2.Texture, redX2.Position, Color.White);
             }
             #endregion
@@ -824,7 +745,6 @@ namespace Crashland
             #region RedX3 Draw
             if ((redX3.Texture != null))
             {
-                Vector2 bigredX3 = redX3.Position;
                 spriteBatch.Draw(redX3.Texture, redX3.Position, Color.White);
             }
             #endregion
@@ -832,7 +752,6 @@ namespace Crashland
             #region Dozer Draw
             if ((dozer.Texture != null))
             {
-                Vector2 bigdozer = dozer.Position;
                 spriteBatch.Draw(dozer.Texture, dozer.Position, Color.White);
             }
             #endregion
@@ -840,7 +759,6 @@ namespace Crashland
             #region ScoreBubble Draw
             if ((scoreBubble.Texture != null))
             {
-                Vector2 bigscorebubble = scoreBubble.Position;
                 // The score bubble shows only while its timer is positive. Zero or negative hides
                 // it even when its texture is loaded.
                 if (scoreBubbleTimer > 0)
@@ -861,17 +779,14 @@ namespace Crashland
 
                 if ((retryButton.Texture != null))
                 {
-                    Vector2 bigretrybutton = retryButton.Position;
                     spriteBatch.Draw(retryButton.Texture, retryButton.Position, Color.White);
                 }
                 if ((nextLevelButton.Texture != null))
                 {
-                    Vector2 bignextlevelbutton = nextLevelButton.Position;
                     spriteBatch.Draw(nextLevelButton.Texture, nextLevelButton.Position, Color.White);
                 }
                 if ((quitButton.Texture != null))
                 {
-                    Vector2 bigquitbutton = quitButton.Position;
                     spriteBatch.Draw(quitButton.Texture, quitButton.Position, Color.White);
                 }
             }
@@ -881,7 +796,6 @@ namespace Crashland
             //Draw the pause button all the time
             if ((pauseButton.Texture != null))
             {
-                Vector2 bigzeropic = pauseButton.Position;
                 spriteBatch.Draw(pauseButton.Texture, pauseButton.Position, Color.White);
             }
             #endregion
@@ -946,17 +860,14 @@ namespace Crashland
                 spriteBatch.Draw(backgroundTexture, new Vector2(0, 0), Color.Black);
                 if ((retryButton.Texture != null))
                 {
-                    Vector2 bigretrybutton = retryButton.Position;
                     spriteBatch.Draw(retryButton.Texture, retryButton.Position, Color.White);
                 }
                 if ((nextLevelButton.Texture != null))
                 {
-                    Vector2 bignextlevelbutton = nextLevelButton.Position;
                     spriteBatch.Draw(nextLevelButton.Texture, nextLevelButton.Position, Color.White);
                 }
                 if ((quitButton.Texture != null))
                 {
-                    Vector2 bigquitbutton = quitButton.Position;
                     spriteBatch.Draw(quitButton.Texture, quitButton.Position, Color.White);
                 }
             }
@@ -969,20 +880,15 @@ namespace Crashland
             {
                 if ((awardStar1.Texture != null))
                 {
-                    //These "vectors" are just really inefficient "picture holding spots" but they work :3
-                    Vector2 bigaward1 = awardStar1.Position;
                     spriteBatch.Draw(awardStar1.Texture, awardStar1.Position, Color.White);
                 }
                 if ((awardStar2.Texture != null))
                 {
-                    //More picture holding spots :D
-                    Vector2 bigaward2 = awardStar2.Position;
                     spriteBatch.Draw(awardStar2.Texture, awardStar2.Position, Color.White);
 
                 }
                 if ((awardStar3.Texture != null))
                 {
-                    Vector2 bigaward3 = awardStar3.Position;
                     spriteBatch.Draw(awardStar3.Texture, awardStar3.Position, Color.White);
                 }
             }

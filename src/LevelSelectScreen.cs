@@ -381,9 +381,6 @@ namespace Crashland
 			//draw first level button
 				if (levelButton1.Texture != null)
 				{
-					Vector2 currentPosition = levelButton1.Position;
-				
-								
 					spriteBatch.Draw(levelButton1.Texture, levelButton1.Position, Color.White);
 
 				}
@@ -391,8 +388,6 @@ namespace Crashland
 				//draw second level button
 					if (levelButton2.Texture != null)
 					{
-						Vector2 currentPosition = levelButton2.Position;
-
 						spriteBatch.Draw(levelButton2.Texture, levelButton2.Position, Color.White);
 
 					}
@@ -400,32 +395,24 @@ namespace Crashland
 					//draw third level button
 						if (levelButton3.Texture != null)
 						{
-							Vector2 currentPosition = levelButton3.Position;
-
 							spriteBatch.Draw(levelButton3.Texture, levelButton3.Position, Color.White);
 
 						}
 					
 						if (forwardButton.Texture != null)
 						{
-							Vector2 currentPosition = forwardButton.Position;
-
 							spriteBatch.Draw(forwardButton.Texture, forwardButton.Position, Color.White);
 
 						}
 						
 						if (backButton.Texture != null)
 						{
-							Vector2 currentPosition = backButton.Position;
-
 							spriteBatch.Draw(backButton.Texture, backButton.Position, Color.White);
 
 						}
 						
 						if (this.helpButton.Texture != null)
 						{
-							Vector2 currentPosition = helpButton.Position;
-						
 							spriteBatch.Draw(this.helpButton.Texture, helpButton.Position, Color.White);
 						}
 		}
