@@ -185,7 +185,7 @@ namespace Crashland
                         // Rotated cars use a centre origin, so their Position is the car's centre.
                         // Unrotated cars, like car 2 here, treat Position as the top-left corner.
                         // Changing a car from one style to the other shifts it by half its size.
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
@@ -202,7 +202,7 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
@@ -225,7 +225,7 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
@@ -233,31 +233,31 @@ namespace Crashland
                     {
                         // The quarter turn here is subtracted, while Gary's is added, so car art
                         // and Gary's art face different ways at angle zero.
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
                     if ((car3.Texture != null))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
                     if ((car4.Texture != null))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 5
                     if ((car5.Texture != null))
                     {
-                        spriteBatch.Draw(car5.Texture, car5.Position, null, Color.White, (float)(car5RotationAngle - MathHelper.Pi / 2), new Vector2(car5.Texture.Width / 2, car5.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car5.Texture, car5.Position, null, Color.White, car5RotationAngle - MathHelper.Pi / 2, new Vector2(car5.Texture.Width / 2, car5.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 6
                     if ((car6.Texture != null))
                     {
-                        spriteBatch.Draw(car6.Texture, car6.Position, null, Color.White, (float)(car6RotationAngle - MathHelper.Pi / 2), new Vector2(car6.Texture.Width / 2, car6.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car6.Texture, car6.Position, null, Color.White, car6RotationAngle - MathHelper.Pi / 2, new Vector2(car6.Texture.Width / 2, car6.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
                     break;
                 #endregion
@@ -268,13 +268,13 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw King Tree
@@ -294,13 +294,13 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw KingTree
@@ -317,25 +317,25 @@ namespace Crashland
                     //draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //draw Car 3
                     if ((car3.Texture != null))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
                     if ((car4.Texture != null))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw King Tree
@@ -356,25 +356,25 @@ namespace Crashland
                     // frame, because the flag is either true or false.
                     if ((car1.Texture != null) && (car1under == true))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw
                     if ((car2.Texture != null) && (car2under == true))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw
                     if ((car3.Texture != null) && (car3under == true))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw
                     if ((car4.Texture != null) && (car4under == true))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //King Tree Draw
@@ -402,25 +402,25 @@ namespace Crashland
                     // is false are drawn here, above the tree and both extra layers.
                     if ((car1.Texture != null) && (car1under == false))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw (on top)
                     if ((car2.Texture != null) && (car2under == false))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
                     if ((car3.Texture != null) && (car3under == false))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
                     if ((car4.Texture != null) && (car4under == false))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
                     break;
                 #endregion
@@ -431,25 +431,25 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null) && (car1under == true))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null) && (car2under == true))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
                     if ((car3.Texture != null) && (car3under == true))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
                     if ((car4.Texture != null) && (car4under == true))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw kingTree
@@ -473,25 +473,25 @@ namespace Crashland
                     //Car 1 Draw (on top)
                     if ((car1.Texture != null) && (car1under == false))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw (on top)
                     if ((car2.Texture != null) && (car2under == false))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
                     if ((car3.Texture != null) && (car3under == false))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
                     if ((car4.Texture != null) && (car4under == false))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     break;
@@ -503,24 +503,24 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null) && (car1under == true))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
                     //Draw Car 2
                     if ((car2.Texture != null) && (car2under == true))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
                     if ((car3.Texture != null) && (car3under == true))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 4
                     if ((car4.Texture != null) && (car4under == true))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw KingTree
@@ -544,25 +544,25 @@ namespace Crashland
                     //Car 1 Draw (on top)
                     if ((car1.Texture != null) && (car1under == false))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 2 Draw (on top)
                     if ((car2.Texture != null) && (car2under == false))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 3 Draw (on top)
                     if ((car3.Texture != null) && (car3under == false))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Car 4 Draw (on top)
                     if ((car4.Texture != null) && (car4under == false))
                     {
-                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, (float)(car4RotationAngle - MathHelper.Pi / 2), new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car4.Texture, car4.Position, null, Color.White, car4RotationAngle - MathHelper.Pi / 2, new Vector2(car4.Texture.Width / 2, car4.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
                     break;
                 #endregion
@@ -573,13 +573,13 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw KingTree
@@ -596,13 +596,13 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw KingTree
@@ -619,19 +619,19 @@ namespace Crashland
                     //Draw Car 1
                     if ((car1.Texture != null))
                     {
-                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, (float)(car1RotationAngle - MathHelper.Pi / 2), new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car1.Texture, car1.Position, null, Color.White, car1RotationAngle - MathHelper.Pi / 2, new Vector2(car1.Texture.Width / 2, car1.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 2
                     if ((car2.Texture != null))
                     {
-                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, (float)(car2RotationAngle - MathHelper.Pi / 2), new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car2.Texture, car2.Position, null, Color.White, car2RotationAngle - MathHelper.Pi / 2, new Vector2(car2.Texture.Width / 2, car2.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw Car 3
                     if ((car3.Texture != null))
                     {
-                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, (float)(car3RotationAngle - MathHelper.Pi / 2), new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
+                        spriteBatch.Draw(car3.Texture, car3.Position, null, Color.White, car3RotationAngle - MathHelper.Pi / 2, new Vector2(car3.Texture.Width / 2, car3.Texture.Height / 2), 1, SpriteEffects.None, 0);
                     }
 
                     //Draw KingTree
