@@ -522,7 +522,6 @@ namespace Crashland
 		if (hasGrantedAchievements == false)
 				{
 					//adds star level/high score/totalPlays/acornscollected and loads to file
-					context = context;
 					 sharedPrefs = Android.App.Application.Context.GetSharedPreferences("1", FileCreationMode.Private);
 					ISharedPreferencesEditor editor = sharedPrefs.Edit();
 					

@@ -275,9 +275,6 @@ namespace Crashland
             star2AwardSound = game.Content.Load<SoundEffect>("Audio/secondstar");
             star3AwardSound = game.Content.Load<SoundEffect>("Audio/thirdstar");
 
-            // This assigns the field to itself, so context keeps its default null; the shared
-            // preferences below come from the application context instead.
-            context = this.context;
             // The preferences file is named "1" and opened private to the app; the accessory key
             // read next is stored in this same file, so the name must match wherever it is
             // written.
