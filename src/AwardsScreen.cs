@@ -220,9 +220,9 @@ namespace Crashland
                 {
                     // Maps the raw touch point into the 480x320 layout space that the button box
                     // uses.
-                    Vector2 mousePoint = Vector2.Transform(tl.Position - game.InputTranslate, game.InputScale);
+                    Vector2 touchPos = Vector2.Transform(tl.Position - game.InputTranslate, game.InputScale);
 
-                    if (toLeaderboardsButton.BoundingBox.Contains((int)mousePoint.X, (int)mousePoint.Y))
+                    if (toLeaderboardsButton.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
                     {
                         // Pages cycle 1..19 and then back to 1: one totals page plus one page per
                         // level.
@@ -308,7 +308,7 @@ namespace Crashland
                             }
                         }
                     }
-                    else if (toLeaderboardsButton.BoundingBox.Contains((int)mousePoint.X, (int)mousePoint.Y) == false)
+                    else if (toLeaderboardsButton.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y) == false)
                     {
                         game.StartMenuScreen();
                     }

@@ -806,18 +806,17 @@ namespace Crashland
                 // Integer division splits a two-digit time into its digits. For timeRemaining 37,
                 // the first digit is 3 and the second is 7. Each digit's image is loaded by name
                 // from "Images/" plus the digit.
-                int foo = timeRemaining / 10; //draws the FIRST digit of the timer
-                string tempstring = "Images/" + foo;
+                int tensDigit = timeRemaining / 10; //draws the FIRST digit of the timer
+                string digitAsset = "Images/" + tensDigit;
                 // The colour depends only on the tens digit. From 10 upward the timer is green,
                 // and below 10 both digits turn red.
-                if (foo > 0) { spriteBatch.Draw(game.Content.Load<Texture2D>(tempstring), new Vector2(0, 290), Color.LightGreen); }
-                else { spriteBatch.Draw(game.Content.Load<Texture2D>(tempstring), new Vector2(0, 290), Color.Red); }
-                int foo2 = timeRemaining % 10; //draws the SECOND digit of the timer
-                tempstring = "Images/" + foo2;
-                // This checks foo, the tens digit, not foo2. So both digits change colour
-                // together.
-                if (foo > 0) { spriteBatch.Draw(game.Content.Load<Texture2D>(tempstring), new Vector2(20, 290), Color.LightGreen); }
-                else { spriteBatch.Draw(game.Content.Load<Texture2D>(tempstring), new Vector2(20, 290), Color.Red); }
+                if (tensDigit > 0) { spriteBatch.Draw(game.Content.Load<Texture2D>(digitAsset), new Vector2(0, 290), Color.LightGreen); }
+                else { spriteBatch.Draw(game.Content.Load<Texture2D>(digitAsset), new Vector2(0, 290), Color.Red); }
+                int onesDigit = timeRemaining % 10; //draws the SECOND digit of the timer
+                digitAsset = "Images/" + onesDigit;
+                // This checks tensDigit, not onesDigit, so both digits change colour together.
+                if (tensDigit > 0) { spriteBatch.Draw(game.Content.Load<Texture2D>(digitAsset), new Vector2(20, 290), Color.LightGreen); }
+                else { spriteBatch.Draw(game.Content.Load<Texture2D>(digitAsset), new Vector2(20, 290), Color.Red); }
 
 
                 //Set the positions for the score counter (since the timer is displaying)

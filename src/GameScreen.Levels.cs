@@ -529,42 +529,42 @@ namespace Crashland
 					string key = "starRankingLevel"+currentLevel;
 					// The default of 0 covers keys that have never been written, such as a level
 					// played for the first time, so a first result is always stored.
-					int previousValue = sharedPrefs.GetInt(key, 0);
+					int previousStarRanking = sharedPrefs.GetInt(key, 0);
 					
 					// The star ranking is stored unless the stored one is better, so a worse round
 					// never lowers the best result.
-					if(previousValue <= settingStarRanking)
+					if(previousStarRanking <= settingStarRanking)
 					{
 						editor.PutInt(key, settingStarRanking);
 					}
 					
 					key = "highScoreLevel"+currentLevel;
-					int previousValue2 = sharedPrefs.GetInt(key, 0);
+					int previousHighScore = sharedPrefs.GetInt(key, 0);
 					// Only a strictly higher score replaces the stored best. A score equal to the
 					// stored one, or a score of 0 on a first play, leaves the key unwritten.
-					if(previousValue2<score)
+					if(previousHighScore<score)
 					{
 						editor.PutInt(key, score);
 					}
 					 
 					key = "totalPlays";
-					int previousValue3 = sharedPrefs.GetInt(key, 0);
+					int previousTotalPlays = sharedPrefs.GetInt(key, 0);
 					// Every round that reaches this point counts as a play, whatever the score or
 					// star ranking.
-					int totalPlays = previousValue3+1;
+					int totalPlays = previousTotalPlays+1;
 					editor.PutInt(key, totalPlays);
 					
 					
 					key = "acornsCaught";
-					int previousValue4 = sharedPrefs.GetInt(key, 0);
-					int totalAcornsCaught = previousValue4 + settingAcornsCollectedThisTime;
+					int previousAcornsCaught = sharedPrefs.GetInt(key, 0);
+					int totalAcornsCaught = previousAcornsCaught + settingAcornsCollectedThisTime;
 					editor.PutInt(key, totalAcornsCaught);
 					
 					key = "carsCrashed";
-					int previousValue5 = sharedPrefs.GetInt(key, 0);
+					int previousCarsCrashed = sharedPrefs.GetInt(key, 0);
 					// Each explosion counts as two vehicles crashed, so the stored total grows by
 					// numberExplosion*2; for example, 3 explosions add 6.
-					int totalCarsCrashed = previousValue5 + numberExplosion*2;
+					int totalCarsCrashed = previousCarsCrashed + numberExplosion*2;
 					editor.PutInt(key,totalCarsCrashed);
 					
 					// None of the PutInt calls above reach storage until Commit runs, and Commit

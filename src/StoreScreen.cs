@@ -256,12 +256,12 @@ namespace Crashland
 			  {
 			     // Maps the screen position into the 480x320 layout space that the sprite
 			     // positions use, by removing the game's offset and applying its scale.
-			     Vector2 v = Vector2.Transform(tl.Position - game.InputTranslate, game.InputScale);
+			     Vector2 touchPos = Vector2.Transform(tl.Position - game.InputTranslate, game.InputScale);
 					
 			     // The else-if chain means one touch can affect at most one accessory. Tapping the
 			     // selected item clears it to "None", and tapping another replaces it, so only one
 			     // is ever active.
-			     if (blackSneakers.BoundingBox.Contains((int)v.X, (int)v.Y))
+			     if (blackSneakers.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 					{
 				    	if (hasblackSneakers == true)
 						{
@@ -280,7 +280,7 @@ namespace Crashland
 					      }
 						}
 					}
-				    else if (blueSweater.BoundingBox.Contains((int)v.X, (int)v.Y))
+				    else if (blueSweater.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				    {
 				        if (hasblueSweater == true)
 						{
@@ -296,7 +296,7 @@ namespace Crashland
 					      }
 						}
 					}
-				    else if (backPack.BoundingBox.Contains((int)v.X, (int)v.Y))
+				    else if (backPack.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				    {
 				        if (hasbackPack == true)
 						{
@@ -312,7 +312,7 @@ namespace Crashland
 					      }
 						}
 					}
-				    else if (kilt.BoundingBox.Contains((int)v.X, (int)v.Y))
+				    else if (kilt.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				    {
 				        if (haskilt == true)
 						{
@@ -328,7 +328,7 @@ namespace Crashland
 					      }
 					}
 				}
-			  	 else if (pinkSneakers.BoundingBox.Contains((int)v.X, (int)v.Y))
+			  	 else if (pinkSneakers.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				 {
 				     if (haspinkSneakers == true)
 						{
@@ -344,7 +344,7 @@ namespace Crashland
 					      }
 					}
 				}
-			  	 else if (pinkSweater.BoundingBox.Contains((int)v.X, (int)v.Y))
+			  	 else if (pinkSweater.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				 {
 				     if (haspinkSweater == true)
 						{
@@ -360,7 +360,7 @@ namespace Crashland
 					      }
 					}
 				}
-				else if (redCap.BoundingBox.Contains((int)v.X, (int)v.Y))
+				else if (redCap.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				 {
 				     if (hasredCap == true)
 						{
@@ -376,7 +376,7 @@ namespace Crashland
 					      }
 					}
 				}
-				else if (topHat.BoundingBox.Contains((int)v.X, (int)v.Y))
+				else if (topHat.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				 {
 				    if (hastopHat == true)
 						{
@@ -399,7 +399,7 @@ namespace Crashland
 			  			  	
 				// The arrow checks are separate ifs, not part of the accessory chain, so a tap is
 				// tested against the buttons no matter whether it hit an accessory.
-				if(backButton.BoundingBox.Contains((int)v.X, (int)v.Y))
+				if(backButton.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 				{
 					// Only the accessory key is saved. The acorn key is read in the constructor
 					// but never written here. Commit writes synchronously, so the value is on disk
@@ -416,7 +416,7 @@ namespace Crashland
 				
 				// This is a plain if rather than else-if, so if the two buttons' bounds ever
 				// overlapped, one tap would save twice and trigger both screen changes.
-				if (forwardButton.BoundingBox.Contains((int)v.X, (int)v.Y))
+				if (forwardButton.BoundingBox.Contains((int)touchPos.X, (int)touchPos.Y))
 			    {
 					sharedPrefs = Android.App.Application.Context.GetSharedPreferences("1", Android.Content.FileCreationMode.Private);
 				 	Android.Content.ISharedPreferencesEditor editor = sharedPrefs.Edit();
