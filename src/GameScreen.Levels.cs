@@ -39,9 +39,9 @@ namespace Crashland
 				car1.Position = new Vector2(0, 100);
 				
 				car2.Texture = game.Content.Load<Texture2D>("Images/truck-L");
-				// The truck starts against the right edge, with 480 as the screen width the layout
-				// assumes, one car-height below car1 so it sits in the next lane.
-				car2.Position = new Vector2(480-car2.Texture.Width, car1.Position.Y+car1.Texture.Height);
+				// The truck starts against the right edge, one car-height below car1 so it sits in
+				// the next lane.
+				car2.Position = new Vector2(screenWidth-car2.Texture.Width, car1.Position.Y+car1.Texture.Height);
 				
 				break;
 				
@@ -59,7 +59,7 @@ namespace Crashland
 				car1.Position = new Vector2(0, 62);
 				
 				car2.Texture = game.Content.Load<Texture2D>("Images/truck-L");
-				car2.Position = new Vector2(480-car2.Texture.Width, 167);
+				car2.Position = new Vector2(screenWidth-car2.Texture.Width, 167);
 				
 				car3.Texture = game.Content.Load<Texture2D>("Images/truck-R");
 				// car3 starts right behind car1's back bumper, in its own lane, so the two do not
@@ -84,7 +84,7 @@ namespace Crashland
 				car1.Position = new Vector2(0, 55);
 				
 				car2.Texture = game.Content.Load<Texture2D>("Images/truck-L-med");
-				car2.Position = new Vector2(480-car2.Texture.Width, 169);
+				car2.Position = new Vector2(screenWidth-car2.Texture.Width, 169);
 				
 				car3.Texture = game.Content.Load<Texture2D>("Images/truck-R-med");
 				car3.Position = new Vector2(car1.Position.X+car1.Texture.Width,127);

@@ -184,8 +184,9 @@ namespace Crashland
         public GameScreen(Game1 game)
         {
             this.game = game;
-            // The layout is fixed at 480x320: the pause button's x and the other button positions
-            // below use these numbers directly, so changing the size here does not move them.
+            // The layout is fixed at 480x320: only the pause button's x follows screenWidth; the
+            // other button positions below use these numbers directly, so changing the size here
+            // does not move them.
             screenWidth = 480;
             screenHeight = 320;
 
@@ -225,7 +226,7 @@ namespace Crashland
             pauseButton.Texture = game.Content.Load<Texture2D>("Images/pause button");
             // Aligns the pause button's right edge with the 480-pixel screen width, so a texture
             // of any width stays flush with the top-right corner.
-            pauseButton.Position = new Vector2(480 - pauseButton.Texture.Width, 0);
+            pauseButton.Position = new Vector2(screenWidth - pauseButton.Texture.Width, 0);
             pauseTexture = game.Content.Load<Texture2D>("Images/PAUSE screen");
             nextLevelButton.Texture = game.Content.Load<Texture2D>("Images/next level");
             retryButton.Texture = game.Content.Load<Texture2D>("Images/retry");
